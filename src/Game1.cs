@@ -12,6 +12,8 @@ namespace WindowsGame1
         GraphicsDeviceManager graphics;
         SpriteBatch spriteBatch;
         bossfire fire;
+        MyAudio audio;
+        KeyboardState lastKeys;
 
         public Game1()
         {
@@ -26,12 +28,27 @@ namespace WindowsGame1
             spriteBatch = new SpriteBatch(GraphicsDevice);
             using (var stream = TitleContainer.OpenStream("Content/fireball.png"))
                 fire.fireball = Texture2D.FromStream(GraphicsDevice, stream);
+            audio = new MyAudio();
+            audio.PlayBgm();
         }
 
         protected override void Update(GameTime gameTime)
         {
-            if (Keyboard.GetState().IsKeyDown(Keys.Escape))
+            KeyboardState keys = Keyboard.GetState();
+            if (keys.IsKeyDown(Keys.Escape))
                 Exit();
+            // A press counts once, on the frame the key goes down.
+            if (keys.IsKeyDown(Keys.P) && lastKeys.IsKeyUp(Keys.P))
+            {
+                if (audio.IsBgmPause())
+                    audio.ResumeBGM();
+                else
+                    audio.PauseBGM();
+            }
+            if (keys.IsKeyDown(Keys.Space) && lastKeys.IsKeyUp(Keys.Space))
+                audio.PlaySound("fire");
+            lastKeys = keys;
+            audio.Update();
             base.Update(gameTime);
         }
 

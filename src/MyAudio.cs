@@ -51,8 +51,8 @@ namespace WindowsGame1
             // never undone here.
             if (bgm.IsStopped) {
                 PlayBgm();
-                ae.Update();
             }
+            ae.Update();
         }
     }
 }
