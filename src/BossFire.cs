@@ -28,8 +28,8 @@ namespace WindowsGame1
         public int[] firey = new int[11];
         Random rnd3 = new Random();
         SpriteBatch spriteBatch;
-        double star=0;
-        double mon3 = 0;
+        double playTime=0;
+        double launchTimer = 0;
         public int monsterSeq2 = 0;
         double StepDuration2 = 0;
         public int[] firebool = new int[13];
@@ -67,8 +67,8 @@ namespace WindowsGame1
 
 
 
-            star += gameTime.ElapsedGameTime.TotalSeconds;
-            mon3 += gameTime.ElapsedGameTime.TotalSeconds;
+            playTime += gameTime.ElapsedGameTime.TotalSeconds;
+            launchTimer += gameTime.ElapsedGameTime.TotalSeconds;
             // monsterSeq2 steps once per tick that finds more than 150 ms gathered, and the
             // leftover time is dropped.
             StepDuration2 += gameTime.ElapsedGameTime.TotalMilliseconds;
@@ -94,7 +94,7 @@ namespace WindowsGame1
             
             // Launches only after 60 seconds of play while the boss lives; the four-second timer
             // resets even when all ten slots are busy.
-            if (mon3 >= 4 && star >= 60 && boss.bosshp>0)
+            if (launchTimer >= 4 && playTime >= 60 && boss.bosshp>0)
             {
                 for (int i = 0; i < 10; i++)
                 {
@@ -107,7 +107,7 @@ namespace WindowsGame1
                         break;
                     }
                 }
-                mon3 = 0;
+                launchTimer = 0;
              }
             
             
